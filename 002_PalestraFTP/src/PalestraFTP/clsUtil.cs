@@ -82,8 +82,8 @@ namespace PalestraFTP
         /// </summary>
         public static string CaminhoAplicacao
         {
-            // The trailing backslash lets callers append a file name directly.
-            get { return (Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\"); }
+            // The trailing separator lets callers append a file name directly.
+            get { return (Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar); }
         }
 
         /// <summary>
