@@ -151,7 +151,7 @@ namespace PalestraAtualizar {
 
                 if (blnOK) {
                     MessageBox.Show("Atulização feita com sucesso", "Atualizando", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    Process.Start(strDir + @"\PalestraFTP.exe");
+                    Process.Start(Path.Combine(strDir, "PalestraFTP.exe"));
                 } else
                     MessageBox.Show("Atulização foi cancelada", "Atualizando", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
