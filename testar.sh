@@ -14,7 +14,7 @@ bash 002_PalestraFTP/site/configurar-site.sh
 
 if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:99
-    [ -e /tmp/.X99-lock ] || (Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &)
+    pgrep -f "Xvfb :99" >/dev/null || (Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &)
     sleep 2
 fi
 export MONO_IOMAP=all USERPROFILE="${USERPROFILE:-$HOME}"
