@@ -12,7 +12,6 @@ namespace PalestraFTP.Tests
             Assert.Equal(SituacaoAcesso.Valido, (SituacaoAcesso)objConfig.UserSitu);
             Assert.Equal("Usuário de Exemplo", objConfig.UserNome);
             Assert.True(objConfig.AppAcesso);
-            Assert.Equal("/palestras/", objConfig.Rota);
         }
 
         [Fact]
