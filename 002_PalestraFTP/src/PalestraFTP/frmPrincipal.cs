@@ -246,6 +246,7 @@ namespace PalestraFTP
             // status label and session config.
             frmExcluir _frmExc = new frmExcluir(this);
             _frmExc.ShowDialog();
+            _frmExc.Dispose();
             this.stsMsg.Text = "";
         } 
 
@@ -260,6 +261,7 @@ namespace PalestraFTP
             this.stsMsg.Text = "Contém um histórioco de envio de palestras";
             frmHistorico _frmhist = new frmHistorico();
             _frmhist.ShowDialog();
+            _frmhist.Dispose();
             this.stsMsg.Text = "";
         }
 
