@@ -49,10 +49,6 @@ namespace HundredMilesSoftware.UltraID3Lib
             {
                 throw new UltraID3Exception("Arquivo MP3 inválido: " + pstrArquivo, ex);
             }
-            catch (UnsupportedFormatException ex)
-            {
-                throw new UltraID3Exception("Arquivo MP3 inválido: " + pstrArquivo, ex);
-            }
         }
 
         /// <summary>
