@@ -84,7 +84,7 @@ namespace PalestraAtualizar {
                 string strR= Path.GetDirectoryName(pstrArquivo) + @"\";
                 strR+= Path.GetFileNameWithoutExtension(pstrArquivo);
 
-                int intPosicao= strR.IndexOf("(");
+                int intPosicao= strR.LastIndexOf("(");
                 strR= strR.Remove(intPosicao);
 
                 strR+= Path.GetExtension(pstrArquivo);
@@ -120,21 +120,21 @@ namespace PalestraAtualizar {
 
                     objFtpReq.Method= WebRequestMethods.Ftp.DownloadFile;
 
-                    Stream objStreamDownload= objFtpReq.GetResponse().GetResponseStream();
-                    FileStream objFsDownload= new FileStream(strArquivo, FileMode.Create, FileAccess.Write);
+                    using (Stream objStreamDownload= objFtpReq.GetResponse().GetResponseStream())
+                    using (FileStream objFsDownload= new FileStream(strArquivo, FileMode.Create, FileAccess.Write)) {
+                        byte[] objBuffer= new byte[2048];
+                        int intTamanho= objStreamDownload.Read(objBuffer, 0, objBuffer.Length);
+                        while (intTamanho > 0) {
+                            objFsDownload.Write(objBuffer, 0, intTamanho);
+                            intTamanho= objStreamDownload.Read(objBuffer, 0, objBuffer.Length);
+                            if (_blnCancelar)
+                                break;
+                        }
+                        objFsDownload.Close();
 
-                    byte[] objBuffer= new byte[2048];
-                    int intTamanho= objStreamDownload.Read(objBuffer, 0, objBuffer.Length);
-                    while (intTamanho > 0) {
-                        objFsDownload.Write(objBuffer, 0, intTamanho);
-                        intTamanho= objStreamDownload.Read(objBuffer, 0, objBuffer.Length);
-                        if (_blnCancelar)
-                            break;
+                        objStreamDownload.Flush();
+                        objStreamDownload.Close();
                     }
-                    objFsDownload.Close();
-
-                    objStreamDownload.Flush();
-                    objStreamDownload.Close();
 
                     Application.DoEvents();
 
@@ -146,6 +146,7 @@ namespace PalestraAtualizar {
                         restaurarCopia(strArquivoCopiado);
                         strArquivoCopiado= string.Empty;
                         blnOK= false;
+                        break;
                     }
                 }
 

@@ -7,12 +7,13 @@ using Xunit;
 namespace PalestraFTP.Tests
 {
     /// <summary>
-    /// PalestraAtualizar started as frmAcesso starts it, in a folder that holds an old PalestraFTP.
+    /// PalestraAtualizar started as frmAcesso starts it, in a folder that holds an old PalestraFTP
+    /// and whose path has a parenthesis, as "Program Files (x86)" has.
     /// </summary>
     public class AtualizarTests
     {
         private readonly clsConfig _objConfig = Site.entrar();
-        private readonly string _strPasta = Site.criarPasta();
+        private readonly string _strPasta = Directory.CreateDirectory(Path.Combine(Site.criarPasta(), "Programas (x86)")).FullName;
 
         public AtualizarTests()
         {
