@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
 using Xunit;
 
 namespace PalestraFTP.Tests
@@ -24,6 +27,25 @@ namespace PalestraFTP.Tests
             Assert.Equal(SituacaoAcesso.Invalido, (SituacaoAcesso)objRemoto.inicializar("", "palestra").UserSitu);
             Assert.Equal(SituacaoAcesso.Bloqueado, (SituacaoAcesso)objRemoto.inicializar("bloqueado@evbelio.org.br", "palestra").UserSitu);
             Assert.Equal(SituacaoAcesso.Inicial, (SituacaoAcesso)objRemoto.inicializar("novo@evbelio.org.br", "trocar").UserSitu);
+        }
+
+        [Fact]
+        public void ValorDaConfiguracaoComDoisPontosVemInteiro()
+        {
+            string strServidor = Site.entrar().FTPServidor + ":21";
+            Site.mudarConfig("ServidorFTP", strServidor);
+
+            Assert.Equal(strServidor, new clsRemoto().inicializar("usuario@evbelio.org.br", "palestra").FTPServidor);
+        }
+
+        [Fact]
+        public void ProcedimentoSemConexaoComOBancoFalha()
+        {
+            Site.entrar();
+            Site.mudarConfig("SenhaBD", Convert.ToBase64String(Encoding.UTF8.GetBytes("errada")));
+            Dictionary<string, object> dicParam = new Dictionary<string, object> { { "p_email", "usuario@evbelio.org.br" } };
+
+            Assert.Throws<ApplicationException>(() => new clsBD().executarSP("SP_Admin_UsuarioInfo", dicParam));
         }
     }
 }

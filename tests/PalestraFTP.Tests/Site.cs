@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using PalestraFTP;
 using Xunit;
@@ -25,6 +26,15 @@ namespace PalestraFTP.Tests
             clsRemoto objRemoto = new clsRemoto();
             objRemoto.carregarConfig();
             return objRemoto.inicializar("usuario@evbelio.org.br", "palestra");
+        }
+
+        /// <summary>
+        /// Gives pstrChave another value in the palestra.cfg that entrar downloaded.
+        /// </summary>
+        public static void mudarConfig(string pstrChave, string pstrValor)
+        {
+            string strCfg = clsUtil.CaminhoAplicacao + "palestra.cfg";
+            File.WriteAllLines(strCfg, File.ReadAllLines(strCfg).Select(l => l.StartsWith(pstrChave + ":") ? pstrChave + ": " + pstrValor : l));
         }
 
         public static string criarPasta()

@@ -88,11 +88,9 @@ namespace PalestraFTP
                     // instancia o adapter de dados com o comando
                     MySqlDataAdapter oDA = new MySqlDataAdapter(oCom);
 
-                    // cria o objeto DataSet que vai receber o resultado (caso não exista)
-                    if (_dsFTP == null)
-                        _dsFTP = new DataSet("EVBELIO");
-                    else
-                        _dsFTP.Tables.Clear(); // limpa o conteúdo do dataSet
+                    // cria o objeto DataSet que vai receber o resultado; um novo a cada chamada, para
+                    // não alterar o que uma chamada anterior já devolveu
+                    _dsFTP = new DataSet("EVBELIO");
 
                     // preenche o adapter de dados com o resultado do comando executado no banco
                     oDA.Fill(_dsFTP);
@@ -138,8 +136,8 @@ namespace PalestraFTP
         /// <returns>DataSet com resultado da SP</returns>
         public DataSet executarSP(string pstrNomeSP, Dictionary<string, object> pdicParametros)
         {
-            // A failed open is only logged by abrirConexao. The method then returns the current
-            // value of _dsFTP.
+            // A failed open is logged by abrirConexao and reported as an ApplicationException, as
+            // in executarQuery and executarDML.
             if (abrirConexao()) // abre a conexão com o banco de dados;
             {
                 try
@@ -191,6 +189,8 @@ namespace PalestraFTP
                     fecharConexao(); // fecha a conexão aberta com o banco
                 }
             }
+            else
+                throw new ApplicationException("Problema na conexão com o banco de dados");
 
             return _dsFTP; // retorna o dataSet
         }

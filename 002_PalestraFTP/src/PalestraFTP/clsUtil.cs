@@ -102,12 +102,13 @@ namespace PalestraFTP
         /// <returns>Valor da chave</returns>
         public static string lerConfig(string pstrChave, bool pbln64bits)
         {
+            StreamReader sr = null;
             try
             {
                 string strValor = String.Empty;
 
                 // cria o caminho do arquivo de config (que está localizado no diretório da aplicação)
-                StreamReader sr = new StreamReader(CaminhoAplicacao + "palestra.cfg");
+                sr = new StreamReader(CaminhoAplicacao + "palestra.cfg");
 
                 // Peek returns -1 at end of file, which ends the loop.
                 while (sr.Peek() > 0)
@@ -117,8 +118,8 @@ namespace PalestraFTP
                     // verifica se no conteudo da linha tem algum dado
                     if (strLinha.Contains(":"))
                     {
-                        // faz o split na linha
-                        string[] strConteudo = strLinha.Split(':');
+                        // faz o split na linha, só no primeiro ':' (o valor pode ter outros)
+                        string[] strConteudo = strLinha.Split(new char[] { ':' }, 2);
 
                         // verifica se a chave lida, é igual a chave passada pela aplicação
                         if (strConteudo[0].Trim() == pstrChave)
@@ -147,6 +148,11 @@ namespace PalestraFTP
                 // FormatException from a bad Base64 value passes through unchanged.
                 gravarLog(err);
                 throw new ApplicationException("Problema ao recuperar os dados de configuração");
+            }
+            finally
+            {
+                if (sr != null)
+                    sr.Close();
             }
         }
     }
