@@ -82,18 +82,20 @@ namespace PalestraFTP
             {
                 FtpWebRequest objRequisicao = criarFTP(pstrArquivo);
                 objRequisicao.Method = WebRequestMethods.Ftp.DownloadFile;
-                Stream objStream = objRequisicao.GetResponse().GetResponseStream();
-                var objFs = new FileStream(pstrArquivo, FileMode.Create);
-                var lstrBytes = new byte[BUFFER];
-                int intTamanho = objStream.Read(lstrBytes, 0, lstrBytes.Length);
-                while (intTamanho > 0)
+                using (Stream objStream = objRequisicao.GetResponse().GetResponseStream())
+                using (var objFs = new FileStream(pstrArquivo, FileMode.Create))
                 {
-                    objFs.Write(lstrBytes, 0, intTamanho);
-                    intTamanho = objStream.Read(lstrBytes, 0, lstrBytes.Length);
+                    var lstrBytes = new byte[BUFFER];
+                    int intTamanho = objStream.Read(lstrBytes, 0, lstrBytes.Length);
+                    while (intTamanho > 0)
+                    {
+                        objFs.Write(lstrBytes, 0, intTamanho);
+                        intTamanho = objStream.Read(lstrBytes, 0, lstrBytes.Length);
+                    }
+                    objFs.Close();
+                    objStream.Flush();
+                    objStream.Close();
                 }
-                objFs.Close();
-                objStream.Flush();
-                objStream.Close();
 
                 blnSucesso = true;
             }
@@ -125,19 +127,20 @@ namespace PalestraFTP
                 objRequisicao.Method = WebRequestMethods.Ftp.UploadFile;
                 // The declared length must match the bytes written below.
                 objRequisicao.ContentLength = objArquivo.Length;
-                Stream objStream = objRequisicao.GetRequestStream();
-                FileStream objFs = objArquivo.OpenRead();
-
-                var lstrBytes = new byte[BUFFER];
-                int intTamanho = objFs.Read(lstrBytes, 0, lstrBytes.Length);
-                while (intTamanho > 0)
+                using (Stream objStream = objRequisicao.GetRequestStream())
+                using (FileStream objFs = objArquivo.OpenRead())
                 {
-                    objStream.Write(lstrBytes, 0, intTamanho);
-                    intTamanho = objFs.Read(lstrBytes, 0, lstrBytes.Length);
+                    var lstrBytes = new byte[BUFFER];
+                    int intTamanho = objFs.Read(lstrBytes, 0, lstrBytes.Length);
+                    while (intTamanho > 0)
+                    {
+                        objStream.Write(lstrBytes, 0, intTamanho);
+                        intTamanho = objFs.Read(lstrBytes, 0, lstrBytes.Length);
+                    }
+                    objStream.Close();
+                    objFs.Flush();
+                    objFs.Close();
                 }
-                objStream.Close();
-                objFs.Flush();
-                objFs.Close();
 
                 blnSucesso = true;
             }
@@ -193,6 +196,7 @@ namespace PalestraFTP
                 objRequisicao.Method = WebRequestMethods.Ftp.GetFileSize;
                 var objResposta = (FtpWebResponse)objRequisicao.GetResponse();
                 blnSucesso = objResposta.ContentLength > 0;
+                objResposta.Close();
             }
             catch (WebException ex)
             {

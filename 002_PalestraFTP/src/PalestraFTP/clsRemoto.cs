@@ -99,6 +99,7 @@ namespace PalestraFTP
                 string strUser = clsUtil.converterDe64(reg.GetValue("UsuarioFTP").ToString());
                 string strSenha = clsUtil.converterDe64(reg.GetValue("SenhaFTP").ToString());
                 string strRota = reg.GetValue("RotaFTP").ToString();
+                reg.Close();
                 clsFTP objFTP = new clsFTP(strRota, strUser, strSenha);
                 if (!objFTP.buscar("palestra.cfg"))
                     throw new ApplicationException("Não foi possível configurar a aplicação");
