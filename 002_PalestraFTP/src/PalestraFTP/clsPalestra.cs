@@ -55,11 +55,12 @@ namespace PalestraFTP
 
             foreach (var indice in plstArquivos)
             {
+                var dtmPalestra = DateTime.MinValue;
                 try
                 {
                     DataRow objDataRow = _tbPalestra.Rows[indice];
 
-                    var dtmPalestra = (DateTime)objDataRow["Data"];
+                    dtmPalestra = (DateTime)objDataRow["Data"];
                     // The file is named by date only, e.g. 2011-03-05 becomes 20110305.mp3. Two
                     // rows on the same day share both the temporary and the remote name.
                     string strArquivo = String.Format("{0}\\{1:yyyyMMdd}.mp3", diretorioTemp.FullName, dtmPalestra);
@@ -124,6 +125,7 @@ namespace PalestraFTP
                     objArquivo.ID3v23Tag.Frames.Add(objFrame);
                     objArquivo.ID3v23Tag.WriteFlag = true;
                     objArquivo.Write();
+                    objImg.Dispose();
 
                     // The local copy, the deletion of the temporary file and the remote history
                     // happen only after a successful upload.
@@ -153,6 +155,7 @@ namespace PalestraFTP
                         ProcessoEnvio(indice, SituacaoTransmissao.Falhou);
                     clsUtil.gravarLog(ex);
                     blnSucesso = false;
+                    objHistorico.registrarEnvio(dtmPalestra, SituacaoHistorico.Falhou);
                 }
                 catch (IOException ioex)
                 {
@@ -160,6 +163,7 @@ namespace PalestraFTP
                         ProcessoEnvio(indice, SituacaoTransmissao.Falhou);
                     clsUtil.gravarLog(ioex);
                     blnSucesso = false;
+                    objHistorico.registrarEnvio(dtmPalestra, SituacaoHistorico.Falhou);
                 }
                 catch (Exception ex)
                 {
@@ -167,6 +171,7 @@ namespace PalestraFTP
                         ProcessoEnvio(indice, SituacaoTransmissao.Falhou);
                     clsUtil.gravarLog(ex);
                     blnSucesso = false;
+                    objHistorico.registrarEnvio(dtmPalestra, SituacaoHistorico.Falhou);
                 }
                 finally
                 {

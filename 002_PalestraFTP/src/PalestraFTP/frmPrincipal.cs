@@ -337,15 +337,18 @@ namespace PalestraFTP
                 }
                 else
                     MessageBox.Show("Não foi selecionada nenhuma palestra para verificação", "Verificação", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-
-                grdPalestra.UseWaitCursor = false;
-                this.Cursor = Cursors.Default;
-                stsBarra.Value = 0;
-                stsMsg.Text = String.Empty;
             }
             catch (Exception ex)
             {
                 clsUtil.gravarLog(ex);
+                MessageBox.Show("Não foi possível verificar as palestras", "Verificação", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                grdPalestra.UseWaitCursor = false;
+                this.Cursor = Cursors.Default;
+                stsBarra.Value = 0;
+                stsMsg.Text = String.Empty;
             }
 
         }
@@ -362,6 +365,9 @@ namespace PalestraFTP
 
             if (_dr == DialogResult.Yes)
             {
+                // The buttons stay off while DoEvents runs during the send, so no click clears or
+                // sends the rows again mid-batch.
+                this.habilitarMenu(false);
                 this.Cursor = Cursors.WaitCursor;
                 grdPalestra.UseWaitCursor = true;
                 List<Int32> _lstLinhas = this.coletarEnvio();
@@ -459,6 +465,7 @@ namespace PalestraFTP
                 this._chkTodos.Checked = false;
                 this.Cursor = Cursors.Default;
                 grdPalestra.UseWaitCursor = false;
+                this.habilitarMenu(true);
             }
         } 
 
