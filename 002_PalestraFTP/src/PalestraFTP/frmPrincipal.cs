@@ -111,9 +111,8 @@ namespace PalestraFTP
 
         private void grdPalestra_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            // Column 2 is Data, the third column added in configurarGrid. Cancel keeps the cell in
-            // edit mode until the user types a date that parses.
-            if (e.ColumnIndex == 2)
+            // Cancel keeps the Data cell in edit mode until the user types a date that parses.
+            if (e.ColumnIndex == (Int32)Colunas.Data)
             {
                 MessageBox.Show("O formato da data está incorreto", "Validação", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 e.Cancel = true;
@@ -390,7 +389,7 @@ namespace PalestraFTP
                         Int32 _intLinha = _lstLinhas[i];
                         // A single selected row with a null status stops the whole send with the
                         // "not verified" message, even if other rows are ready. Rows created
-                        // through NewRow start with status 4 from configurarGrid, not null.
+                        // through NewRow start as Disponivel from configurarGrid, not null.
                         if (!this._tbPalestra.Rows[_intLinha].IsNull(Colunas.SituPalestraNum.ToString()))
                         {
                             Int16 _shtSitu = (Int16)this._tbPalestra.Rows[_intLinha][Colunas.SituPalestraNum.ToString()];
@@ -566,11 +565,11 @@ namespace PalestraFTP
                 // letter case count as duplicates.
                 this._tbPalestra.Constraints.Add(new UniqueConstraint("UK_Palestras_Arquivo", this._tbPalestra.Columns[Colunas.Arquivo.ToString()]));
 
-                // Every new row gets status 4 unless verification overwrites it.
-                this._tbPalestra.Columns[Colunas.SituPalestraNum.ToString()].DefaultValue = Convert.ToInt16(4);
+                // Every new row is Disponivel unless verification overwrites it.
+                this._tbPalestra.Columns[Colunas.SituPalestraNum.ToString()].DefaultValue = (Int16)SituacaoPalestra.Disponivel;
 
                 // Binding creates the grid columns in the order the table columns were added,
-                // which fixes the indexes used elsewhere, such as column 2 for Data.
+                // which fixes the indexes that Colunas gives, such as Data in grdPalestra_DataError.
                 this.grdPalestra.DataSource = this._tbPalestra;
                 DataGridViewRow _dgvRow = this.grdPalestra.RowTemplate;
                 _dgvRow.Height = 25;
@@ -626,7 +625,7 @@ namespace PalestraFTP
                 // Places the select-all checkbox over the header of column 0 (Envio). With the
                 // width set to 25, X = (25 - 16 + 5) / 2 = 7 in integer division, and Y is 2
                 // pixels from the top.
-                Rectangle _rctCell = this.grdPalestra.GetCellDisplayRectangle(0, -1, false);
+                Rectangle _rctCell = this.grdPalestra.GetCellDisplayRectangle((Int32)Colunas.Envio, -1, false);
                 _chkTodos = new CheckBox();
                 _chkTodos.Size = new Size(16, 16);
                 _chkTodos.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
