@@ -166,7 +166,7 @@ namespace PalestraFTP
                 objRequisicao.Method = WebRequestMethods.Ftp.DeleteFile;
                 using (var objStreamReader = new StreamReader(objRequisicao.GetResponse().GetResponseStream()))
                 {
-                    String strRetorno = objStreamReader.ReadToEnd();
+                    objStreamReader.ReadToEnd();
                 }
                 blnSucesso = true;
             }

@@ -571,8 +571,7 @@ namespace PalestraFTP
                 // Binding creates the grid columns in the order the table columns were added,
                 // which fixes the indexes that Colunas gives, such as Data in grdPalestra_DataError.
                 this.grdPalestra.DataSource = this._tbPalestra;
-                DataGridViewRow _dgvRow = this.grdPalestra.RowTemplate;
-                _dgvRow.Height = 25;
+                this.grdPalestra.RowTemplate.Height = 25;
 
                 DataGridViewCellStyle _dgvCelStyle = new DataGridViewCellStyle();
                 _dgvCelStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -629,7 +628,7 @@ namespace PalestraFTP
                 _chkTodos = new CheckBox();
                 _chkTodos.Size = new Size(16, 16);
                 _chkTodos.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                Int32 _intX = Convert.ToInt32((_rctCell.Size.Width - _chkTodos.Width + 5) / 2);
+                Int32 _intX = (_rctCell.Size.Width - _chkTodos.Width + 5) / 2;
                 _chkTodos.Location = new Point(_intX, 2);
                 _chkTodos.CheckedChanged += new EventHandler(this.chkTodos_CheckedChanged);
 
