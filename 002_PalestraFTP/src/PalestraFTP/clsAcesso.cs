@@ -122,8 +122,8 @@ namespace PalestraFTP
             {
                 dadosBytes[i] = (byte)dados[i];
             }
-            HashAlgorithm software = new MD5CryptoServiceProvider();
-            byte[] dadosCriptografados = software.ComputeHash(dadosBytes);
+            HashAlgorithm algoritmo = new MD5CryptoServiceProvider();
+            byte[] dadosCriptografados = algoritmo.ComputeHash(dadosBytes);
             string strRetorno = string.Empty;
             foreach (byte atual in dadosCriptografados)
             {

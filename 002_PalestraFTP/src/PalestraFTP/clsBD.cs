@@ -21,12 +21,12 @@ namespace PalestraFTP
             // Only the server name is plain text. Base, user and password are stored as Base64 in
             // palestra.cfg.
             string strBase = clsUtil.lerConfig("BaseBD", true);
-            string StrUsuario = clsUtil.lerConfig("UsuarioBD", true);
+            string strUsuario = clsUtil.lerConfig("UsuarioBD", true);
             string strSenha = clsUtil.lerConfig("SenhaBD", true);
 
             string strStringDeConexao = string.Format(
                 "Persist Security Info=False;database={0};uid={1};pwd={2};Server={3}", 
-                strBase, StrUsuario, strSenha, strServidor);
+                strBase, strUsuario, strSenha, strServidor);
 
             _cnFTP = new MySqlConnection(strStringDeConexao);
         }

@@ -44,7 +44,7 @@ namespace PalestraFTP
         /// </summary>
         public List<String> listar(String pstrDiretorio)
         {
-            List<String> plstLinhas = null;
+            List<String> lstLinhas = null;
 
             try
             {
@@ -53,11 +53,11 @@ namespace PalestraFTP
                 using (var objStreamReader = new StreamReader(objRequisicao.GetResponse().GetResponseStream()))
                 {
                     String strLinhas = objStreamReader.ReadToEnd();
-                    String[] parrLinhas = strLinhas.Split('\n');
-                    plstLinhas = new List<string>();
-                    foreach (String strArquivo in parrLinhas)
+                    String[] arrLinhas = strLinhas.Split('\n');
+                    lstLinhas = new List<string>();
+                    foreach (String strArquivo in arrLinhas)
                         if (!String.IsNullOrEmpty(strArquivo))
-                            plstLinhas.Add(strArquivo);
+                            lstLinhas.Add(strArquivo);
                 }
             }
             catch (WebException ex)
@@ -69,7 +69,7 @@ namespace PalestraFTP
                 clsUtil.gravarLog(ioex);
             }
 
-            return plstLinhas;
+            return lstLinhas;
         }
 
         /// <summary>
@@ -85,12 +85,12 @@ namespace PalestraFTP
                 using (Stream objStream = objRequisicao.GetResponse().GetResponseStream())
                 using (var objFs = new FileStream(pstrArquivo, FileMode.Create))
                 {
-                    var lstrBytes = new byte[BUFFER];
-                    int intTamanho = objStream.Read(lstrBytes, 0, lstrBytes.Length);
+                    var arrBytes = new byte[BUFFER];
+                    int intTamanho = objStream.Read(arrBytes, 0, arrBytes.Length);
                     while (intTamanho > 0)
                     {
-                        objFs.Write(lstrBytes, 0, intTamanho);
-                        intTamanho = objStream.Read(lstrBytes, 0, lstrBytes.Length);
+                        objFs.Write(arrBytes, 0, intTamanho);
+                        intTamanho = objStream.Read(arrBytes, 0, arrBytes.Length);
                     }
                     objFs.Close();
                     objStream.Flush();
@@ -130,12 +130,12 @@ namespace PalestraFTP
                 using (Stream objStream = objRequisicao.GetRequestStream())
                 using (FileStream objFs = objArquivo.OpenRead())
                 {
-                    var lstrBytes = new byte[BUFFER];
-                    int intTamanho = objFs.Read(lstrBytes, 0, lstrBytes.Length);
+                    var arrBytes = new byte[BUFFER];
+                    int intTamanho = objFs.Read(arrBytes, 0, arrBytes.Length);
                     while (intTamanho > 0)
                     {
-                        objStream.Write(lstrBytes, 0, intTamanho);
-                        intTamanho = objFs.Read(lstrBytes, 0, lstrBytes.Length);
+                        objStream.Write(arrBytes, 0, intTamanho);
+                        intTamanho = objFs.Read(arrBytes, 0, arrBytes.Length);
                     }
                     objStream.Close();
                     objFs.Flush();

@@ -40,7 +40,7 @@ namespace PalestraFTP
         /// Each index is a row of the Palestra table, and each row is handled on its own, so one
         /// failure does not stop the rest. Returns false if any row failed.
         /// </summary>
-        public bool enviarPalestra(List<int> plstArquivos)
+        public bool enviarPalestra(List<int> plstLinhas)
         {
             var diretorioTemp = new DirectoryInfo(Path.GetTempPath() + "PalestraFTP");
             if (!diretorioTemp.Exists)
@@ -53,7 +53,7 @@ namespace PalestraFTP
 
             var blnSucesso = true;
 
-            foreach (var indice in plstArquivos)
+            foreach (var indice in plstLinhas)
             {
                 var dtmPalestra = DateTime.MinValue;
                 try
@@ -83,12 +83,12 @@ namespace PalestraFTP
                                                                                   intFim - intInicio - 1);
                     }
 
-                    var strInformacoesEntrosamento = new StringBuilder();
-                    strInformacoesEntrosamento.AppendLine("Palestra realizada no EVBELIO - Centro Cultural Exemplo");
-                    strInformacoesEntrosamento.AppendLine();
-                    strInformacoesEntrosamento.AppendFormat("Palestra realizada no dia: {0:dd-MMM-yyyy}", dtmPalestra);
-                    strInformacoesEntrosamento.AppendLine();
-                    strInformacoesEntrosamento.AppendFormat("Tendo como expositor: {0} e tema: {1}", objDataRow["Expositor"], objDataRow["Tema"]);
+                    var stbComentario = new StringBuilder();
+                    stbComentario.AppendLine("Palestra realizada no EVBELIO - Centro Cultural Exemplo");
+                    stbComentario.AppendLine();
+                    stbComentario.AppendFormat("Palestra realizada no dia: {0:dd-MMM-yyyy}", dtmPalestra);
+                    stbComentario.AppendLine();
+                    stbComentario.AppendFormat("Tendo como expositor: {0} e tema: {1}", objDataRow["Expositor"], objDataRow["Tema"]);
 
                     var objFInfoOrigem = new FileInfo(objDataRow["Arquivo"].ToString());
                     // Overwrites any temporary file left with the same date name.
@@ -115,7 +115,7 @@ namespace PalestraFTP
                     objArquivo.ID3v23Tag.Artist = objDataRow["Expositor"].ToString();
                     objArquivo.ID3v23Tag.Album = "EVBELIO";
                     objArquivo.ID3v23Tag.Genre = "Espiritismo";
-                    objArquivo.ID3v23Tag.Comments = strInformacoesEntrosamento.ToString();
+                    objArquivo.ID3v23Tag.Comments = stbComentario.ToString();
                     objArquivo.ID3v23Tag.Year = Convert.ToInt16(dtmPalestra.Year);
 
                     var objImg = new Bitmap(clsUtil.CaminhoAplicacao + "capa.jpg");
@@ -225,12 +225,12 @@ namespace PalestraFTP
                 }
             }
 
-            List<String> plstArquivos = _objFTP.listar(_objConfig.Rota + strFiltro);
-            List<DateTime> plstDatas = new List<DateTime>();
+            List<String> lstArquivos = _objFTP.listar(_objConfig.Rota + strFiltro);
+            List<DateTime> lstDatas = new List<DateTime>();
             // listar returns null on failure, which yields an empty list here.
-            if (plstArquivos != null)
+            if (lstArquivos != null)
             {
-                foreach (String strArquivo in plstArquivos)
+                foreach (String strArquivo in lstArquivos)
                 {
                     // Every listed name must start with eight digits, or int.Parse throws. As
                     // yyyyMMdd integers, dates compare in calendar order, e.g. 20110305 <
@@ -244,11 +244,11 @@ namespace PalestraFTP
                         int intAno = int.Parse(strArquivo.Substring(0, 4));
                         int intMes = int.Parse(strArquivo.Substring(4, 2));
                         int intDia = int.Parse(strArquivo.Substring(6, 2));
-                        plstDatas.Add(new DateTime(intAno, intMes, intDia));
+                        lstDatas.Add(new DateTime(intAno, intMes, intDia));
                     }
                 }
             }
-            return plstDatas;
+            return lstDatas;
         }
 
         /// <summary>

@@ -74,8 +74,8 @@ namespace PalestraFTP
             {
                 // Rows already on the server are left untouched by select-all, matching the
                 // read-only Envio cell set in aplicarSituPalestra.
-                Boolean _blnPalInfo = Convert.ToInt16(grdPalestra[Colunas.SituPalestraNum.ToString(), i].Value) == (Int16)SituacaoPalestra.JaExsite;
-                if (!_blnPalInfo)
+                Boolean _blnJaExiste = Convert.ToInt16(grdPalestra[Colunas.SituPalestraNum.ToString(), i].Value) == (Int16)SituacaoPalestra.JaExsite;
+                if (!_blnJaExiste)
                     grdPalestra[Colunas.Envio.ToString(), i].Value = _chkTodos.CheckState;
             }
 
@@ -295,10 +295,10 @@ namespace PalestraFTP
                         DataRow _idrPalestra = this._tbPalestra.Rows[_intIndice];
                         if (!_idrPalestra.IsNull("Data"))
                         {
-                            PalestraInfo _objPalTras = _objRemoto.verificarPalestra((DateTime)(_idrPalestra["Data"]));
+                            PalestraInfo _udtPalInfo = _objRemoto.verificarPalestra((DateTime)(_idrPalestra["Data"]));
                             String _strMsg = "Disponível";
 
-                            switch (_objPalTras.Situacao)
+                            switch (_udtPalInfo.Situacao)
                             {
                                 case SituacaoPalestra.DataInferior:
                                     _strMsg = "Data Inferior";
@@ -314,12 +314,12 @@ namespace PalestraFTP
                             // BeginEdit and EndEdit group the four column writes into one row
                             // change for the bound grid.
                             _idrPalestra.BeginEdit();
-                            _idrPalestra[Colunas.Expositor.ToString()] = _objPalTras.Expositor;
-                            _idrPalestra[Colunas.Tema.ToString()] = _objPalTras.Tema;
-                            _idrPalestra[Colunas.SituPalestraNum.ToString()] = (Int16)_objPalTras.Situacao;
+                            _idrPalestra[Colunas.Expositor.ToString()] = _udtPalInfo.Expositor;
+                            _idrPalestra[Colunas.Tema.ToString()] = _udtPalInfo.Tema;
+                            _idrPalestra[Colunas.SituPalestraNum.ToString()] = (Int16)_udtPalInfo.Situacao;
                             _idrPalestra[Colunas.SituPalestraTxt.ToString()] = _strMsg;
                             _idrPalestra.EndEdit();
-                            this.aplicarSituPalestra(_intIndice, _objPalTras.Situacao);
+                            this.aplicarSituPalestra(_intIndice, _udtPalInfo.Situacao);
 
                         }
                         else
